@@ -29,6 +29,7 @@ namespace SF2_FlashLoader
 
         public Form1()
         {
+            AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(HandlerMethod);
             Spscreen = new Thread(new ThreadStart(spscreen));
             Spscreen.Start();
             // The splash form runs on its own thread with its own message loop while this thread
