@@ -58,7 +58,8 @@ namespace SF2_FlashLoader.Tests
                 Assert.AreEqual(0, console.SelectionStart);
                 Assert.AreEqual(console.Text, console.SelectedText);
 
-                Ui.Dialogs(Ui.Get<ToolStripMenuItem>(form, "saveAsToolStripMenuItem").PerformClick, file);
+                using (new Dialogs(file))
+                    Ui.Get<ToolStripMenuItem>(form, "saveAsToolStripMenuItem").PerformClick();
                 CollectionAssert.AreEqual(new[] { "Enabling eSRAM EDAC", "Data 0xF0F0F0F0 is written to Address 0x20000000" }, File.ReadAllLines(file));
 
                 Ui.Get<ToolStripMenuItem>(form, "clearToolStripMenuItem").PerformClick();

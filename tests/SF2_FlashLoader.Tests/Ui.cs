@@ -46,12 +46,17 @@ namespace SF2_FlashLoader.Tests
             return true;
         }
 
-        // Runs the action; each MessageBox that opens is read ("caption: text") and closed, and a
-        // file dialog is answered with saveAs.
-        public static List<string> Dialogs(Action action, string saveAs = null)
+    }
+
+    // While it lives, each MessageBox that opens is read ("caption: text") into Seen and closed,
+    // and a file dialog is answered with saveAs.
+    sealed class Dialogs : IDisposable
+    {
+        public readonly List<string> Seen = new List<string>();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+
+        public Dialogs(string saveAs = null)
         {
-            List<string> seen = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
@@ -60,7 +65,7 @@ namespace SF2_FlashLoader.Tests
                     Type type = open.GetType();
                     if (type.Name == "MessageBoxForm")
                     {
-                        seen.Add(open.Text + ": " + type.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open));
+                        Seen.Add(open.Text + ": " + type.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open));
                         open.Close();
                     }
                     else if (type.Name == "DialogForm" && open.Visible)
@@ -73,17 +78,12 @@ namespace SF2_FlashLoader.Tests
                 }
             };
             timer.Start();
-            try
-            {
-                action();
-                Pump(200);
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return seen;
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
         }
     }
 }
