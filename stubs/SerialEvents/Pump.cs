@@ -3,6 +3,7 @@
 // each open port of an open form while bytes are pending, so that the form's own handler runs on
 // a worker thread as it does on Windows. Main starts it, then the program through its own Main.
 using System;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
@@ -71,6 +72,10 @@ namespace SerialEvents
             catch (InvalidOperationException)
             {
                 return false;  // closed between the two checks
+            }
+            catch (IOException)
+            {
+                return false;  // closed while BytesToRead asked its file descriptor
             }
         }
     }
