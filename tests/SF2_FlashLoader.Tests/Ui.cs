@@ -45,7 +45,6 @@ namespace SF2_FlashLoader.Tests
             }
             return true;
         }
-
     }
 
     // While it lives, each MessageBox that opens is read ("caption: text") into Seen and closed,
