@@ -251,26 +251,28 @@ namespace SF2_FlashLoader
             byte[] in_data = new byte[sp.BytesToRead];
             int bytes_read;
 
-            // Only a burst of exactly 10 pending bytes is handled. Any other count is left unread
-            // in the input buffer, so replies must arrive as whole 10-byte frames, the same length
-            // every command uses.
-            if (sp.BytesToRead == 10)
+            // Fewer than 10 pending bytes are left in the input buffer until the rest of the
+            // 10-byte frame, the length every reply uses, arrives. From 10 on, all the bytes the
+            // buffer was sized for are read (later ones wait for the next event), each whole frame
+            // counted back from the last byte is handled in turn, and stray bytes before them are
+            // dropped.
+            if (in_data.Length >= 10)
             {
-                // If fewer than 10 bytes come back, the frame is dropped.
-                bytes_read = sp.Read(in_data, 0, sp.BytesToRead);
-                if (bytes_read != 10)
-                    return;
-                // BitConverter.ToString yields uppercase hex pairs joined by hyphens, e.g.
-                // "BB-05-00-00-00-...". Error_Data splits on '-', and the case labels must be
-                // uppercase to match.
-                String in_data1 = BitConverter.ToString(in_data);//Conversion of byte to 32 bit data type
-                // DataReceived runs on a thread-pool thread, so the reply is marshalled to the UI
-                // thread before any control is touched. BeginInvoke does not block the serial
-                // thread.
-                this.BeginInvoke(new EventHandler(delegate
+                bytes_read = sp.Read(in_data, 0, in_data.Length);
+                for (int frame = bytes_read % 10; frame < bytes_read; frame += 10)
                 {
-                    Error_Data(in_data1);//Method to convert 32 bit data to text 
-                }));
+                    // BitConverter.ToString yields uppercase hex pairs joined by hyphens, e.g.
+                    // "BB-05-00-00-00-...". Error_Data splits on '-', and the case labels must be
+                    // uppercase to match.
+                    String in_data1 = BitConverter.ToString(in_data, frame, 10);//Conversion of byte to 32 bit data type
+                    // DataReceived runs on a thread-pool thread, so the reply is marshalled to the UI
+                    // thread before any control is touched. BeginInvoke does not block the serial
+                    // thread.
+                    this.BeginInvoke(new EventHandler(delegate
+                    {
+                        Error_Data(in_data1);//Method to convert 32 bit data to text 
+                    }));
+                }
             }
         }
         // logging on serial console

@@ -15,7 +15,7 @@ namespace Board
     {
         const uint ESRAM_BASE = 0x20000000;
         const uint ESRAM_SIZE = 0x8000;
-        // Form1 reads a reply only while exactly 10 bytes are pending, so frames go one at a time.
+        // Frames go out one at a time with this pause between them, which paces the loop tests.
         const int FRAME_PAUSE_MS = 100;
 
         readonly uint[] memory = new uint[2 * ESRAM_SIZE / 4];
