@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using System.Diagnostics;
 using System.IO.Ports;
 using System.Threading;
 using System.Collections.Generic;
@@ -47,7 +46,6 @@ namespace SF2_FlashLoader
 
         public void Form1_Load(object sender, EventArgs e)
         {
-            Process procFLASHPRO = new Process();
             // Get Available COM Ports List and feed it to the the drop down list
             string[] ports = SerialPort.GetPortNames();
             Array.Sort(ports);
