@@ -302,9 +302,7 @@ namespace SF2_FlashLoader
             // value in the log lines.
             string fdata = hex_data[8] + hex_data[7] + hex_data[6] + hex_data[5];
             // Convert Hex to Decimal
-            uint hexToDec = uint.Parse(data5, System.Globalization.NumberStyles.HexNumber);
-            string DftoDe = Convert.ToString(hexToDec);
-            double meterValue = double.Parse(DftoDe);
+            double meterValue = uint.Parse(data5, System.Globalization.NumberStyles.HexNumber);
 
             string eSRAM_selected;
 
@@ -582,16 +580,14 @@ namespace SF2_FlashLoader
             // Rewriting as eight uppercase digits zero-pads short input, so StringToByteArray
             // always gets 8 characters and returns exactly 4 bytes; e.g. "abc" becomes "00000ABC".
             b1_Address.Text = val_address.ToString("X8");
-            byte[] bytes_address = new byte[4];
-            bytes_address = StringToByteArray(b1_Address.Text);
+            byte[] bytes_address = StringToByteArray(b1_Address.Text);
             // After reversal, index 0 holds the least significant byte, so the address goes out
             // little-endian: 20000010 is sent as 10 00 00 20.
             Array.Reverse(bytes_address);
             //
             int val_data = int.Parse(b1_Data.Text, System.Globalization.NumberStyles.HexNumber);
             b1_Data.Text = val_data.ToString("X8");
-            byte[] bytes_data = new byte[4];
-            bytes_data = StringToByteArray(b1_Data.Text);
+            byte[] bytes_data = StringToByteArray(b1_Data.Text);
             Array.Reverse(bytes_data);
 
             // Construct command message: Command | Value1(MSB) | Value2 | Value3 | Value4(LSB)
@@ -638,8 +634,7 @@ namespace SF2_FlashLoader
             // Rounding off 32-bit Address 
             int val_address = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
             b1_Address.Text = val_address.ToString("X8");
-            byte[] bytes_address = new byte[4];
-            bytes_address = StringToByteArray(b1_Address.Text);
+            byte[] bytes_address = StringToByteArray(b1_Address.Text);
             Array.Reverse(bytes_address);
 
             // Construct command message: Command | Value1(MSB) | Value2 | Value3 | Value4(LSB)
@@ -855,14 +850,12 @@ namespace SF2_FlashLoader
             // Rounding off 32-bit Address 
             int val_address = int.Parse(b2_Address.Text, System.Globalization.NumberStyles.HexNumber);
             b2_Address.Text = val_address.ToString("X8");
-            byte[] bytes_address = new byte[4];
-            bytes_address = StringToByteArray(b2_Address.Text);
+            byte[] bytes_address = StringToByteArray(b2_Address.Text);
             Array.Reverse(bytes_address);
             //
             int val_data = int.Parse(b2_Data.Text, System.Globalization.NumberStyles.HexNumber);
             b2_Data.Text = val_data.ToString("X8");
-            byte[] bytes_data = new byte[4];
-            bytes_data = StringToByteArray(b2_Data.Text);
+            byte[] bytes_data = StringToByteArray(b2_Data.Text);
             Array.Reverse(bytes_data);
 
             // Construct command message: Command | Value1(MSB) | Value2 | Value3 | Value4(LSB)
@@ -911,8 +904,7 @@ namespace SF2_FlashLoader
             // Rounding off 32-bit Address 
             int val_address = int.Parse(b2_Address.Text, System.Globalization.NumberStyles.HexNumber);
             b2_Address.Text = val_address.ToString("X8");
-            byte[] bytes_address = new byte[4];
-            bytes_address = StringToByteArray(b2_Address.Text);
+            byte[] bytes_address = StringToByteArray(b2_Address.Text);
             Array.Reverse(bytes_address);
 
             // Construct command message: Command | Value1(MSB) | Value2 | Value3 | Value4(LSB)
