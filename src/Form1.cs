@@ -262,13 +262,13 @@ namespace SF2_FlashLoader
                     // BitConverter.ToString yields uppercase hex pairs joined by hyphens, e.g.
                     // "BB-05-00-00-00-...". Error_Data splits on '-', and the case labels must be
                     // uppercase to match.
-                    String in_data1 = BitConverter.ToString(in_data, frame, 10);//Conversion of byte to 32 bit data type
+                    String reply = BitConverter.ToString(in_data, frame, 10);
                     // DataReceived runs on a thread-pool thread, so the reply is marshalled to the UI
                     // thread before any control is touched. BeginInvoke does not block the serial
                     // thread.
                     this.BeginInvoke(new EventHandler(delegate
                     {
-                        Error_Data(in_data1);//Method to convert 32 bit data to text 
+                        Error_Data(reply);//Method to convert 32 bit data to text 
                     }));
                 }
             }
@@ -293,16 +293,16 @@ namespace SF2_FlashLoader
             string res_code = hex_data[0];
             // Reply bytes 1-4 are a little-endian word. Reversing them gives a big-endian hex
             // string, e.g. 78-56-34-12 becomes "12345678".
-            string data5 = hex_data[4] + hex_data[3] + hex_data[2] + hex_data[1];
+            string first_word = hex_data[4] + hex_data[3] + hex_data[2] + hex_data[1];
             // Only byte 1 is kept here, as a two-digit string compared with "00" or "01" in case
             // 07.
-            string address1 = hex_data[1];
-            string address2 = hex_data[4] + hex_data[3] + hex_data[2] + hex_data[1];
+            string target_eSRAM = hex_data[1];
+            string address = hex_data[4] + hex_data[3] + hex_data[2] + hex_data[1];
             // Bytes 5-8 are the second word in the same little-endian order, used as the data
             // value in the log lines.
-            string fdata = hex_data[8] + hex_data[7] + hex_data[6] + hex_data[5];
+            string data = hex_data[8] + hex_data[7] + hex_data[6] + hex_data[5];
             // Convert Hex to Decimal
-            double meterValue = uint.Parse(data5, System.Globalization.NumberStyles.HexNumber);
+            double meterValue = uint.Parse(first_word, System.Globalization.NumberStyles.HexNumber);
 
             string eSRAM_selected;
 
@@ -343,30 +343,30 @@ namespace SF2_FlashLoader
                 case "03":
                     // Case 03 fills the tab 1 data box from bytes 1-4, while the logging cases
                     // take the address from bytes 1-4 and the data from bytes 5-8.
-                    b1_Data.Text = data5;
+                    b1_Data.Text = first_word;
                     break;
 
                 case "04":
-                    logLine("Data 0x" + fdata + " is written to Address 0x" + address2);
+                    logLine("Data 0x" + data + " is written to Address 0x" + address);
                     break;
 
                 case "05":
-                    logLine("Data 0x" + fdata + " is read from Address 0x" + address2);
+                    logLine("Data 0x" + data + " is read from Address 0x" + address);
                     break;
 
                 case "06":
-                    logLine("Data 0x" + fdata + " is written to corrupt the data at Address 0x" + address2);
+                    logLine("Data 0x" + data + " is written to corrupt the data at Address 0x" + address);
                     break;
 
                 case "07":
-                    int esRAM0_SEL = short.Parse(address1, System.Globalization.NumberStyles.HexNumber);
-                    int esRAM0_GUI_SEL = short.Parse(eSRAM_selected, System.Globalization.NumberStyles.HexNumber);
+                    int target_eSRAM_number = short.Parse(target_eSRAM, System.Globalization.NumberStyles.HexNumber);
+                    int gui_eSRAM_number = short.Parse(eSRAM_selected, System.Globalization.NumberStyles.HexNumber);
                     // Byte 1 of the reply names the target's eSRAM; e.g. "01" while eSRAM 0 is
                     // selected shows "Target is Configured for eSRAM1 But GUI is Configured for
                     // eSRAM0".
-                    if (address1 != eSRAM_selected)
+                    if (target_eSRAM != eSRAM_selected)
                     {
-                        MessageBox.Show("Target is Configured for eSRAM" + esRAM0_SEL + "\nBut GUI is Configured for eSRAM" + esRAM0_GUI_SEL, "Wrong eSRAM Selection", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("Target is Configured for eSRAM" + target_eSRAM_number + "\nBut GUI is Configured for eSRAM" + gui_eSRAM_number, "Wrong eSRAM Selection", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     break;
 
@@ -422,19 +422,19 @@ namespace SF2_FlashLoader
                     break;
 
                 case "13":
-                    b2_Data.Text = data5;
+                    b2_Data.Text = first_word;
                     break;
 
                 case "14":
-                    logLine("Data 0x" + fdata + " is written to Address 0x" + address2);
+                    logLine("Data 0x" + data + " is written to Address 0x" + address);
                     break;
 
                 case "15":
-                    logLine("Data 0x" + fdata + " is read from Address 0x" + address2);
+                    logLine("Data 0x" + data + " is read from Address 0x" + address);
                     break;
 
                 case "16":
-                    logLine("Data 0x" + fdata + " is written to corrupt the last 2 bits of data(LSB) at Address 0x" + address2);
+                    logLine("Data 0x" + data + " is written to corrupt the last 2 bits of data(LSB) at Address 0x" + address);
                     break;
 
                 case "18":
@@ -442,7 +442,7 @@ namespace SF2_FlashLoader
                     break;
 
                 case "19":
-                    logLine("Affected eSRAM Address Offset is 0x" + address2);
+                    logLine("Affected eSRAM Address Offset is 0x" + address);
                     break;
 
                 case "20":
@@ -523,9 +523,9 @@ namespace SF2_FlashLoader
                 int k = 0;
                 // Unused slots are null and never match. If nothing matches, COM_Description keeps
                 // its previous value, since it is static and not reset here.
-                foreach (string check_sel_desp in Array_COM_Number)
+                foreach (string port_name in Array_COM_Number)
                 {
-                    if (check_sel_desp == COMPort.SelectedItem.ToString())
+                    if (port_name == COMPort.SelectedItem.ToString())
                     {
                         COM_Description = Array_COM_Description[k];
                     }
